@@ -12,12 +12,12 @@ namespace DiosRechargeOnStageSwitch
                 orig(self);
                 // Only the first listed player is handled; other players keep their consumed
                 // revives.
-                RoR2.PlayerCharacterMasterController master = RoR2.PlayerCharacterMasterController.instances[0];
-                if (master.master.inventory.GetItemCount(RoR2.ItemIndex.ExtraLifeConsumed) > 0)
+                RoR2.PlayerCharacterMasterController player = RoR2.PlayerCharacterMasterController.instances[0];
+                if (player.master.inventory.GetItemCount(RoR2.ItemIndex.ExtraLifeConsumed) > 0)
                 {
                     // One revive is restored per stage, even if several were consumed.
-                    master.master.inventory.GiveItem(RoR2.ItemIndex.ExtraLife, 1);
-                    master.master.inventory.GiveItem(RoR2.ItemIndex.ExtraLifeConsumed, -1);
+                    player.master.inventory.GiveItem(RoR2.ItemIndex.ExtraLife, 1);
+                    player.master.inventory.GiveItem(RoR2.ItemIndex.ExtraLifeConsumed, -1);
                 }
             };
         }
